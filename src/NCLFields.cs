@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 using BRATERIA;
-using SwishUtils;
 
 namespace BRATERIA
 {

@@ -8,7 +8,6 @@ using System.Text;
 using System.Data.OleDb;
 using SHDocVw;
 using mshtml;
-using dtSearchNet_2;
 
 
 namespace BRATERIA
@@ -511,6 +510,7 @@ namespace BRATERIA
 			this.txtNum.Name = "txtNum";
 			this.txtNum.Size = new System.Drawing.Size(32, 20);
 			this.txtNum.TabIndex = 18;
+			this.txtNum.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtNum_KeyPress);
 			// 
 			// lblDoc
 			// 
@@ -1052,6 +1052,7 @@ namespace BRATERIA
 			this.txtSearch.Name = "txtSearch";
 			this.txtSearch.Size = new System.Drawing.Size(816, 48);
 			this.txtSearch.TabIndex = 0;
+			this.txtSearch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
 			// 
 			// btnSearch
 			// 
@@ -1363,6 +1364,9 @@ namespace BRATERIA
 			this.mwbHelp.Navigate(startPage, ref vEmpty, ref vHeaders, ref vHeaders, ref vHeaders); 
 			this.mwbDisplay.Navigate("about:blank", ref vEmpty, ref vHeaders, ref vHeaders, ref vHeaders);
 			this.mwbBookmarks.Navigate("about:blank", ref vEmpty, ref vHeaders, ref vHeaders, ref vHeaders);
+			ie_events = (SHDocVw.WebBrowserClass)mwbBookmarks.GetOcx();
+			ie_events.BeforeNavigate += new SHDocVw.DWebBrowserEvents_BeforeNavigateEventHandler(this.OnBeforeNavigate2);
+			((ICustomDoc)mwbDisplay.Document).SetUIHandler(this);
 			Cursor.Current = Cursors.Default;
 
 			btnBookmark.Enabled = false;
