@@ -220,4 +220,25 @@ public static class Ui
 		}
 		return rows;
 	}
+
+	public static void Enter(Control box)
+	{
+		typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.Invoke(box, new object[] { new KeyPressEventArgs((char)Keys.Enter) });
+		Ui.Pump();
+	}
+
+	public static string[] SearchRows(searchDemo form, string request)
+	{
+		Ui.Search(form, request);
+		return Ui.Results(form);
+	}
+
+	public static searchDemo StartWithAllWritings()
+	{
+		searchDemo form = Ui.Start();
+		Globals.selectEnglishResults = 0;
+		Ui.Check(form, "Divine Love and Wisdom", "Heaven and Hell", "Heaven and its Wonders and Hell", "True Christian Religion");
+		return form;
+	}
 }

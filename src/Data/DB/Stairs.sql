@@ -81,5 +81,5 @@ INSERT INTO NCTransNotes VALUES (4, 4, '', 2);
 CREATE TABLE PreTheoNotes (ID INTEGER PRIMARY KEY, Doc_ID INTEGER, Notes TEXT, Passage_Key INTEGER);
 INSERT INTO PreTheoNotes VALUES (1, 1, '', 1);
 INSERT INTO PreTheoNotes VALUES (2, 2, '', 2);
-INSERT INTO PreTheoNotes VALUES (3, 3, '', 1);
+INSERT INTO PreTheoNotes VALUES (3, 3, 'The first work on the principles of nature.', 1);
 INSERT INTO PreTheoNotes VALUES (4, 4, '', 2);
