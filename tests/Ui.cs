@@ -153,8 +153,12 @@ public static class Ui
 
 	public static object Get(object owner, string name)
 	{
-		FieldInfo field = owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
-		return field.GetValue(owner);
+		for (Type type = owner.GetType(); ; type = type.BaseType)
+		{
+			FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+			if (field != null)
+				return field.GetValue(owner);
+		}
 	}
 
 	public static object Call(object owner, string name, params object[] args)
@@ -240,5 +244,48 @@ public static class Ui
 		Globals.selectEnglishResults = 0;
 		Ui.Check(form, "Divine Love and Wisdom", "Heaven and Hell", "Heaven and its Wonders and Hell", "True Christian Religion");
 		return form;
+	}
+
+	/// <summary>The next file dialog is answered with that file.</summary>
+	public static void AnswerFileDialog(string path)
+	{
+		OnDialog = delegate(Form dialog)
+		{
+			object fileDialog = Get(dialog, "owner");
+			((ComboBox)Get(fileDialog, "fileNameComboBox")).Text = path;
+			((Button)Get(fileDialog, "openSaveButton")).PerformClick();
+		};
+	}
+
+	/// <summary>The next dialog of the program's own gets that text in its text box and its first button clicked.</summary>
+	public static void AnswerPrompt(string text)
+	{
+		OnDialog = delegate(Form dialog)
+		{
+			foreach (Control control in dialog.Controls)
+			{
+				if (control is TextBox)
+					control.Text = text;
+			}
+			foreach (Control control in dialog.Controls)
+			{
+				if (control is Button)
+				{
+					((Button)control).PerformClick();
+					return;
+				}
+			}
+		};
+	}
+
+	/// <summary>A mouse button pressed and let go over that character of the control.</summary>
+	public static void MouseAt(Control control, int charIndex, MouseButtons button)
+	{
+		System.Drawing.Point point = ((TextBoxBase)control).GetPositionFromCharIndex(charIndex);
+		point.Offset(2, 2);
+		control.Focus();
+		typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+			.Invoke(control, new object[] { new MouseEventArgs(button, 1, point.X, point.Y, 0) });
+		Pump();
 	}
 }
