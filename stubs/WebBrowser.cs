@@ -304,7 +304,7 @@ namespace mshtml
 
 		public object createRange()
 		{
-			return new HTMLTxtRange(this, moView.SelectionStart, moView.SelectionStart + moView.SelectionLength);
+			return new HTMLTxtRange(this, moView.SelectionStart, Math.Min(moView.SelectionStart + moView.SelectionLength, moView.TextLength));
 		}
 
 		public int length { get { return moAnchors.Count; } }
