@@ -1,6 +1,7 @@
 // Plain stand-in for the Internet Explorer control (AxSHDocVw.AxWebBrowser with the SHDocVw and mshtml
 // interfaces), which cannot run here: it is a renderer, and is not rebuilt. The control is a read-only
-// RichTextBox that shows its document's text (tags dropped, a line break for <br> and block ends), keeps the
+// RichTextBox that shows its document's text (tags dropped, a line break for <br> and block ends, the colour
+// of <font color=...> kept, so that marked hits show, links in blue), keeps the
 // document's HTML for body.innerHTML, its named anchors and its links. A click on a link's text raises
 // BeforeNavigate with "about:blank" + the href, as IE does for a relative link in a blank page, then
 // navigates unless a handler cancelled. A right-click calls the document's UI handler's ShowContextMenu.
@@ -114,6 +115,14 @@ namespace AxSHDocVw
 						Clipboard.SetDataObject(this.SelectedText, true);
 					break;
 			}
+		}
+
+		// The colours of the text hold only once the control is shown.
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (this.Visible)
+				moDocument.ShowColors();
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)
@@ -279,6 +288,8 @@ namespace mshtml
 		internal Hashtable moAnchors = new Hashtable();
 		// start, end and href of each link's text
 		internal ArrayList moLinks = new ArrayList();
+		// start, end and colour of each run of text in <font color=...>
+		private ArrayList moColors = new ArrayList();
 
 		internal HTMLDocumentClass(AxSHDocVw.AxWebBrowser view)
 		{
@@ -332,6 +343,8 @@ namespace mshtml
 			StringBuilder text = new StringBuilder();
 			moAnchors.Clear();
 			moLinks.Clear();
+			moColors.Clear();
+			Stack fonts = new Stack();
 			int linkStart = -1;
 			string linkHref = null;
 			string skipUntil = null;
@@ -378,7 +391,16 @@ namespace mshtml
 					else if (name == "a" && linkHref != null)
 					{
 						moLinks.Add(new object[] { linkStart, text.Length, linkHref });
+						moColors.Add(new object[] { linkStart, text.Length, "Blue" });
 						linkHref = null;
+					}
+					else if (name == "font" && !end)
+						fonts.Push(new object[] { text.Length, Attribute(tag, "color") });
+					else if (name == "font" && fonts.Count > 0)
+					{
+						object[] font = (object[])fonts.Pop();
+						if (font[1] != null)
+							moColors.Add(new object[] { font[0], text.Length, font[1] });
 					}
 					continue;
 				}
@@ -403,7 +425,26 @@ namespace mshtml
 				}
 				text.Append(c);
 			}
+			while (fonts.Count > 0)
+			{
+				object[] font = (object[])fonts.Pop();
+				if (font[1] != null)
+					moColors.Add(new object[] { font[0], text.Length, font[1] });
+			}
 			moView.Text = text.ToString();
+			ShowColors();
+		}
+
+		// Inner runs come first in the list, so the outer colour is put on before them.
+		internal void ShowColors()
+		{
+			for (int i = moColors.Count - 1; i >= 0; i--)
+			{
+				object[] run = (object[])moColors[i];
+				moView.Select((int)run[0], (int)run[1] - (int)run[0]);
+				moView.SelectionColor = System.Drawing.Color.FromName((string)run[2]);
+			}
+			moView.Select(0, 0);
 		}
 
 		private static char Entity(string entity)

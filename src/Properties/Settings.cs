@@ -16,7 +16,7 @@ namespace BRATERIA.Properties
 		}
 
 		[System.Configuration.UserScopedSettingAttribute()]
-		[System.Configuration.DefaultSettingValueAttribute("False")]
+		[System.Configuration.DefaultSettingValueAttribute("True")]
 		public bool Maximized
 		{
 			get { return ((bool)(this["Maximized"])); }
