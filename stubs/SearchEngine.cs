@@ -135,7 +135,6 @@ namespace dtSearch.Engine
 			Match title = Regex.Match(Html, @"<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 			if (title.Success)
 				Title = title.Groups[1].Value.Trim();
-			Fields["HtmlTitle"] = Title;
 			foreach (Match meta in Regex.Matches(Html, @"<meta\s+name\s*=\s*""([^""]*)""\s+content\s*=\s*""([^""]*)""", RegexOptions.IgnoreCase))
 				Fields[meta.Groups[1].Value.ToLower()] = meta.Groups[2].Value;
 			Fields["htmltitle"] = Title;

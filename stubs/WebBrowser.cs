@@ -94,9 +94,8 @@ namespace AxSHDocVw
 		public void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers)
 		{
 			string html = "";
-			string path = URL.StartsWith("file://") ? URL.Substring(7) : URL;
-			if (URL != "about:blank" && System.IO.File.Exists(path))
-				html = System.IO.File.ReadAllText(path);
+			if (URL != "about:blank" && System.IO.File.Exists(URL))
+				html = System.IO.File.ReadAllText(URL);
 			moDocument.body.innerHTML = html;
 		}
 
