@@ -104,7 +104,7 @@ namespace AxSHDocVw
 			switch (cmdID)
 			{
 				case SHDocVw.OLECMDID.OLECMDID_SELECTALL:
-					this.SelectAll();
+					this.Select(0, this.TextLength);
 					break;
 				case SHDocVw.OLECMDID.OLECMDID_CLEARSELECTION:
 					this.Select(0, 0);

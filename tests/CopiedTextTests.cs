@@ -24,7 +24,7 @@ public class CopiedTextTests
 			form.rtbCopied1.Select(form.rtbCopied1.TextLength - 3, 3);
 			Assert.False(form.rtbCopied1.SelectionFont.Bold);
 			Ui.Click(form, "btnNextPassage");
-			form.mwbDisplay.Select(0, 0);
+			form.mwbDisplay.Select(form.mwbDisplay.TextLength, 0);
 			Ui.Call(form, "menuItem17_Click", null, EventArgs.Empty);
 			Assert.Equal("Heaven and Hell n. 1\nHis love\n\nHeaven and Hell n. 2\nHeaven is within man, as the Lord taught. \n", form.rtbCopied1.Text);
 			Assert.Equal(0, form.mwbDisplay.SelectionLength);
