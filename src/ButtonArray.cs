@@ -55,7 +55,7 @@ namespace BRATERIA
 		{
 			int index = (int)((Button)sender).Tag;
 			if(index < 10)
-				CopiedBox(index).SaveFile(Globals.copTextPathStr[index]);
+				CopiedBox(index).SaveFile(Globals.copTextPathStr[index], RichTextBoxStreamType.RichText);
 			else
 				CopiedBox(index - 10).Clear();
 		}

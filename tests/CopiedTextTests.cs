@@ -43,18 +43,18 @@ public class CopiedTextTests
 		Ui.Run(delegate
 		{
 			searchDemo form = Ui.Start();
-			string path = Path.Combine(Path.GetTempPath(), "Copied Text 1.rtf");
+			string path = Path.Combine(Path.GetTempPath(), "Copied Text 1.RTF");
 			File.Delete(path);
 			Globals.copTextPathStr[0] = path;
 			form.tabControl2.SelectedIndex = 3;
-			form.rtbCopied1.Text = "Kept between runs.";
+			form.rtbCopied1.Text = "Title\nKept between runs.";
 			((ButtonArray)Ui.Get(form, "MyControlArray"))[0].PerformClick();
-			Assert.True(File.Exists(path));
+			Assert.StartsWith("{\\rtf", File.ReadAllText(path));
 			((ButtonArray)Ui.Get(form, "MyControlArray"))[10].PerformClick();
 			Assert.Equal("", form.rtbCopied1.Text);
 			Ui.Stop(form);
 			searchDemo again = Ui.Start();
-			Assert.Equal("Kept between runs.", again.rtbCopied1.Text.TrimEnd('\n'));
+			Assert.Equal("Title\nKept between runs.", again.rtbCopied1.Text.TrimEnd('\n'));
 			Globals.copTextPathStr[0] = "";
 			Ui.Stop(again);
 			File.Delete(path);
