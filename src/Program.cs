@@ -1999,9 +1999,13 @@ namespace BRATERIA
 				theQry = "UPDATE CollEducationNotes SET Notes=? WHERE Doc_ID=" + Globals.docId;
 			else if (Globals.IndexName.IndexOf("Coll-Theta") > -1)
 				theQry = "UPDATE CollThetaNotes SET Notes=? WHERE Doc_ID=" + Globals.docId;
+			else if (Globals.IndexName.IndexOf("Scripture") > -1)
+				theQry = "UPDATE ScripNotes SET Notes=? WHERE Doc_ID=?";
 
 			OleDbCommand myDBCommand = new OleDbCommand(theQry, DBConn);
 			myDBCommand.Parameters.Add("@Notes", OleDbType.LongVarWChar).Value = strNotes;
+			if (Globals.IndexName.IndexOf("Scripture") > -1)
+				myDBCommand.Parameters.AddWithValue("@Doc_ID", Globals.docId);
 			myDBCommand.ExecuteNonQuery();
 			DBConn.Close();
 		}
