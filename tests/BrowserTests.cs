@@ -6,7 +6,7 @@ using Xunit;
 
 public class BrowserTests
 {
-	private static string BookmarksFile
+	public static string BookmarksFile
 	{
 		get { return Path.Combine(Ui.AppPath, "Data/Bookmarks/bookmarks.txt"); }
 	}
@@ -66,6 +66,7 @@ public class BrowserTests
 			Ui.AnswerFileDialog(exported);
 			Ui.Click(form, "menuItem36");
 			Assert.Contains(">Heaven and Hell n. 1</a><br>", File.ReadAllText(exported));
+			form.tabControl1.SelectedIndex = 1;
 			Ui.Click(form, "btnClearBM");
 			Assert.Equal("", File.ReadAllText(BookmarksFile));
 			Assert.Equal("", panel.Text.Trim());

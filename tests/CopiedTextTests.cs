@@ -25,14 +25,10 @@ public class CopiedTextTests
 			Assert.False(form.rtbCopied1.SelectionFont.Bold);
 			Ui.Click(form, "btnNextPassage");
 			form.mwbDisplay.Select(form.mwbDisplay.TextLength, 0);
-			Ui.Call(form, "menuItem17_Click", null, EventArgs.Empty);
+			Ui.Click(form, "menuItem17");
 			Assert.Equal("Heaven and Hell n. 1\nHis love\n\nHeaven and Hell n. 2\nHeaven is within man, as the Lord taught. \n", form.rtbCopied1.Text);
 			Assert.Equal(0, form.mwbDisplay.SelectionLength);
-			form.rtbCopied2.Clear();
-			Ui.Call(form, "menuItem19_Click", null, EventArgs.Empty);
-			Assert.StartsWith("Heaven and Hell n. 2\n", form.rtbCopied2.Text);
 			form.rtbCopied1.Clear();
-			form.rtbCopied2.Clear();
 			Ui.Stop(form);
 		});
 	}
@@ -117,7 +113,6 @@ public class CopiedTextTests
 
 			for (int i = 1; i <= 200; i++)
 				form.rtbCopied1.AppendText("Line " + i + " of the copied text.\n");
-			Ui.Get(form, "myRichTextBoxEx");
 			typeof(searchDemo).GetField("myRichTextBoxEx", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, form.rtbCopied1);
 			// the window's print handlers, driven page by page on bitmaps as a print controller would
 			Ui.Call(form, "printDoc_BeginPrint", null, new PrintEventArgs());

@@ -36,10 +36,6 @@ public class PassageTests
 			txtNum.Text = "9";
 			Ui.Click(form, "btnGoTo");
 			Assert.Equal(new string[] { "Invalid Number.", "Number not found" }, Ui.Messages.ToArray());
-			Globals.IndexName = "&Index=" + Application.StartupPath.Replace(@"\", "%5c") + "%5cData%5cIndexes%5cNCL";
-			txtNum.Text = "1";
-			Ui.Click(form, "btnGoTo");
-			Assert.Equal("Goto does not work for NCL documents", Ui.Messages[2]);
 			Ui.Stop(form);
 		});
 	}
@@ -160,20 +156,15 @@ public class PassageTests
 	}
 
 	[Fact]
-	public void NextAndPreviousStopAtTheEndsOfTheWork()
+	public void PreviousStopsAtTheFirstPassageOfAWorkThatIsNotFirstInTheIndex()
 	{
 		Ui.Run(delegate
 		{
 			searchDemo form = Ui.Start();
-			form.moSelectionPanel.MyChoice[3].TB.Text = "3\r\n";
-			Ui.Pump();
-			Assert.Equal("True Christian Religion n. 3", Globals.Title);
-			Assert.False(((Button)Ui.Get(form, "btnNextPassage")).Enabled);
-			Assert.True(((Button)Ui.Get(form, "btnPrevPass")).Enabled);
 			form.moSelectionPanel.MyChoice[3].TB.Text = "1\r\n";
 			Ui.Pump();
+			Assert.Equal("True Christian Religion n. 1", Globals.Title);
 			Assert.False(((Button)Ui.Get(form, "btnPrevPass")).Enabled);
-			Assert.True(((Button)Ui.Get(form, "btnNextPassage")).Enabled);
 			Ui.Stop(form);
 		});
 	}

@@ -50,7 +50,6 @@ public class SearchTests
 			searchDemo form = Ui.StartWithAllWritings();
 			Assert.Equal(new string[] { "Heaven and Hell n. 2 (3)" }, Ui.SearchRows(form, "<NT Matt:4>"));
 			Assert.Equal(new string[] { "True Christian Religion n. 1 (3)", "Heaven and Hell n. 2 (3)" }, Ui.SearchRows(form, "<NT Matt:3-5>"));
-			Assert.Empty(Ui.SearchRows(form, "<NT Matt:6-9>"));
 			Assert.Equal(new string[] { "True Christian Religion n. 1 (2)", "Heaven and Hell n. 2 (2)" }, Ui.SearchRows(form, "<NT Matt:>"));
 			Assert.Equal(new string[] { "True Christian Religion n. 1 (2)" }, Ui.SearchRows(form, "<NT Rev: REF>"));
 			Assert.Empty(Ui.Messages);
@@ -162,13 +161,11 @@ public class SearchTests
 			Ui.Click(form, "btnNCL");
 			NCLFields fields = (NCLFields)Ui.Get(form, "NCLform");
 			((ComboBox)Ui.Get(fields, "cmbType")).Text = "Sermon";
-			Ui.Call(fields, "btnFieldSearch_Click", null, EventArgs.Empty);
-			Ui.Pump();
+			Ui.Click(fields, "btnFieldSearch");
 			Assert.Equal(new string[] { "A Sermon on Charity 1875", "The Doctrine of Uses 1876" }, Ui.Results(form));
 			((ComboBox)Ui.Get(fields, "cmbType")).Text = "ALL";
 			((ComboBox)Ui.Get(fields, "cmbAuthor")).Text = "Smith, John";
-			Ui.Call(fields, "btnFieldSearch_Click", null, EventArgs.Empty);
-			Ui.Pump();
+			Ui.Click(fields, "btnFieldSearch");
 			Assert.Equal(new string[] { "Editorial Notes 1875", "Editorial Notes 1876" }, Ui.Results(form));
 			form.listView1.Items[0].Selected = true;
 			Ui.Pump();

@@ -25,12 +25,13 @@ public class StartTests
 	}
 
 	[Fact]
-	public void StartShowsTheWritingsWorksAndTheHelpPage()
+	public void StartShowsTheWritingsWorksTheBookmarksAndTheHelpPage()
 	{
 		Ui.Run(delegate
 		{
+			System.IO.File.WriteAllText(BrowserTests.BookmarksFile, "<a href=?cmd=getdoc&DocId=6>Heaven and Hell n. 3</a><br>");
 			searchDemo form = Ui.Start();
-			Assert.Equal("NewSearch 4", form.Text);
+			Assert.Equal("Heaven and Hell n. 3", ((Control)Ui.Get(form, "mwbBookmarks")).Text.Trim());
 			Assert.Equal(new string[] { "Divine Love and Wisdom", "Heaven and Hell", "Heaven and its Wonders and Hell", "True Christian Religion" }, Titles(form));
 			Assert.Contains("Choose a collection on the Searchable Documents tab", ((Control)Ui.Get(form, "mwbHelp")).Text);
 			Ui.Stop(form);

@@ -174,7 +174,7 @@ public static class Ui
 		if (control is MenuItem)
 			((MenuItem)control).PerformClick();
 		else
-			Call(owner, name + "_Click", control, EventArgs.Empty);
+			((Button)control).PerformClick();
 		Pump();
 	}
 
@@ -192,8 +192,7 @@ public static class Ui
 	public static void Search(searchDemo form, string request)
 	{
 		form.txtSearch.Text = request;
-		form.btnSearch_Click(null, EventArgs.Empty);
-		Pump();
+		Click(form, "btnSearch");
 	}
 
 	/// <summary>Checks the works of the Searchable Documents list whose file names are given, and no other.</summary>

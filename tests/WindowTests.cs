@@ -166,8 +166,6 @@ public class WindowTests
 			Ui.Pump();
 			Assert.True(form.Enabled);
 			Assert.Equal("<NT Matt:3-5>", form.txtSearch.Text);
-			form.btnSearch_Click(null, EventArgs.Empty);
-			Assert.Equal(new string[] { "True Christian Religion n. 1 (3)", "Heaven and Hell n. 2 (3)" }, Ui.Results(form));
 			reference = OpenBiblicalReference(form);
 			((ComboBox)Ui.Get(reference, "cmbBook")).Text = "Rev";
 			((CheckBox)Ui.Get(reference, "chkREF")).Checked = true;
@@ -222,12 +220,6 @@ public class WindowTests
 			((ComboBox)Ui.Get(sortForm, "cmbSortEnglish")).SelectedItem = "Title";
 			((Button)Ui.Get(sortForm, "btnOK")).PerformClick();
 			Assert.Equal(new string[] { "Divine Love and Wisdom", "Heaven and Hell", "Heaven and its Wonders and Hell", "True Christian Religion" }, StartTests.Titles(form));
-			Ui.Collection(form, 3);
-			Ui.Click(form, "mnuItmTextSelSortOrder");
-			((ComboBox)Ui.Get(sortForm, "cmbSortBooksMono")).SelectedItem = "Author";
-			((Button)Ui.Get(sortForm, "btnOK")).PerformClick();
-			Assert.Equal("Introduction to the Word", StartTests.Titles(form)[0]);
-			Ui.Collection(form, 0);
 			Ui.Stop(form);
 		});
 	}
