@@ -111,7 +111,10 @@ namespace BRATERIA
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			form1.txtSearch.Text = "<" + cmbTestament.Text + " " + cmbBook.Text.Trim() + ":" + txtVerse.Text.Trim() + (chkREF.Checked ? " REF" : "") + ">";
+			string reference = "<" + cmbTestament.Text + " " + cmbBook.Text.Trim() + ":" + txtVerse.Text.Trim();
+			if (chkREF.Checked)
+				reference += " REF";
+			form1.txtSearch.Text = reference + ">";
 			Close();
 		}
 

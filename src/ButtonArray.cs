@@ -29,8 +29,16 @@ namespace BRATERIA
 			int index = this.List.Count;
 			this.List.Add(aButton);
 			aButton.Tag = index;
-			aButton.Text = index < 10 ? "Save" : "Clear";
-			aButton.Location = new System.Drawing.Point(index < 10 ? 8 : 96, 8);
+			if (index < 10)
+			{
+				aButton.Text = "Save";
+				aButton.Location = new System.Drawing.Point(8, 8);
+			}
+			else
+			{
+				aButton.Text = "Clear";
+				aButton.Location = new System.Drawing.Point(96, 8);
+			}
 			aButton.Size = new System.Drawing.Size(75, 23);
 			aButton.Click += new EventHandler(ClickHandler);
 			return aButton;

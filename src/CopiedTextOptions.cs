@@ -62,7 +62,10 @@ namespace BRATERIA
 				this.txtLabels[i] = new System.Windows.Forms.TextBox();
 				this.txtLabels[i].Location = new System.Drawing.Point(8, 8 + i * 28);
 				this.txtLabels[i].Size = new System.Drawing.Size(120, 20);
-				this.txtPaths[i] = i == 0 ? this.textBox11 : new System.Windows.Forms.TextBox();
+				if (i == 0)
+					this.txtPaths[i] = this.textBox11;
+				else
+					this.txtPaths[i] = new System.Windows.Forms.TextBox();
 				this.txtPaths[i].Location = new System.Drawing.Point(136, 8 + i * 28);
 				this.txtPaths[i].Size = new System.Drawing.Size(320, 20);
 				this.Controls.Add(this.txtLabels[i]);

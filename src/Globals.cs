@@ -139,7 +139,11 @@ namespace BRATERIA
 				case "Author": return 0;
 				case "Title": return 1;
 				case "Date Published": return 2;
-				case "Date Written": return collection == 2 ? 4 : 3;
+				case "Date Written":
+					if (collection == 2)
+						return 4;
+					else
+						return 3;
 				case "Biblical": return 5;
 				default: return -1;
 			}

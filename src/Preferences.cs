@@ -185,8 +185,11 @@ namespace BRATERIA
 			Globals.promptExit = chkPromptExit.Checked;
 			Globals.promptJumpNextMarker = chkPromptJump.Checked;
 			Globals.firstOccurance = chkFirstOccurance.Checked;
-			Globals.findCriteria = (chkWholeWord.Checked ? (int)_FINDOPTIONS.FINDTEXT_WHOLEWORD : 0)
-				| (chkMatchCase.Checked ? (int)_FINDOPTIONS.FINDTEXT_MATCHCASE : 0);
+			Globals.findCriteria = 0;
+			if (chkWholeWord.Checked)
+				Globals.findCriteria |= (int)_FINDOPTIONS.FINDTEXT_WHOLEWORD;
+			if (chkMatchCase.Checked)
+				Globals.findCriteria |= (int)_FINDOPTIONS.FINDTEXT_MATCHCASE;
 			if (rbtPicture.Checked && txtPicture.Text.Length > 0)
 			{
 				Globals.selectedBackgroundIndex = 1;

@@ -10,8 +10,6 @@ namespace System.Data.OleDb
 {
 	public enum OleDbType
 	{
-		Integer = 3,
-		VarWChar = 202,
 		LongVarWChar = 203
 	}
 
@@ -52,28 +50,24 @@ namespace System.Data.OleDb
 
 	public class OleDbParameter
 	{
-		public string ParameterName;
-		public OleDbType OleDbType;
 		public object Value;
 	}
 
+	// Parameters bind by position, so their names and types are not kept.
 	public class OleDbParameterCollection
 	{
 		internal ArrayList moList = new ArrayList();
 
 		public OleDbParameter Add(string name, OleDbType type)
 		{
-			OleDbParameter parameter = new OleDbParameter();
-			parameter.ParameterName = name;
-			parameter.OleDbType = type;
-			moList.Add(parameter);
-			return parameter;
+			return AddWithValue(name, null);
 		}
 
 		public OleDbParameter AddWithValue(string name, object value)
 		{
-			OleDbParameter parameter = Add(name, OleDbType.VarWChar);
+			OleDbParameter parameter = new OleDbParameter();
 			parameter.Value = value;
+			moList.Add(parameter);
 			return parameter;
 		}
 	}

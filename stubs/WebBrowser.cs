@@ -9,8 +9,9 @@
 // selects the range and scrolls to it; a range moved to an anchor covers the word after it.
 // ExecWB does select all, clear selection and copy on the shown text; OLECMDID_PRINT (a printer and a
 // renderer) is not rebuilt and does nothing.
-// The OLE host contracts (IOleClientSite, IDocHostUIHandler and their structures) are declared here in the
-// shapes the main window implements them.
+// The OLE host contracts that the main window implements are declared here: IOleClientSite in full, as the
+// window implements it explicitly; of IDocHostUIHandler only ShowContextMenu, which the control calls; the
+// structures of the window's other handler methods are empty. OcxState is taken and not kept.
 using System;
 using System.Collections;
 using System.Text;
@@ -28,7 +29,6 @@ namespace SHDocVw
 
 	public enum OLECMDEXECOPT
 	{
-		OLECMDEXECOPT_DODEFAULT = 0,
 		OLECMDEXECOPT_PROMPTUSER = 1,
 		OLECMDEXECOPT_DONTPROMPTUSER = 2
 	}
@@ -57,7 +57,6 @@ namespace AxSHDocVw
 	{
 		private mshtml.HTMLDocumentClass moDocument;
 		private SHDocVw.WebBrowserClass moOcx = new SHDocVw.WebBrowserClass();
-		private AxHost.State moOcxState;
 
 		public AxWebBrowser()
 		{
@@ -69,8 +68,7 @@ namespace AxSHDocVw
 
 		public AxHost.State OcxState
 		{
-			get { return moOcxState; }
-			set { moOcxState = value; }
+			set { }
 		}
 
 		public object Document
@@ -170,29 +168,14 @@ namespace mshtml
 
 	public struct tagRECT
 	{
-		public int left;
-		public int top;
-		public int right;
-		public int bottom;
 	}
 
 	public struct tagMSG
 	{
-		public IntPtr hwnd;
-		public uint message;
-		public IntPtr wParam;
-		public IntPtr lParam;
-		public uint time;
-		public tagPOINT pt;
 	}
 
 	public struct DOCHOSTUIINFO
 	{
-		public uint cbSize;
-		public uint dwFlags;
-		public uint dwDoubleClick;
-		public IntPtr pchHostCss;
-		public IntPtr pchHostNS;
 	}
 
 	public interface IOleClientSite
@@ -208,20 +191,6 @@ namespace mshtml
 	public interface IDocHostUIHandler
 	{
 		uint ShowContextMenu(uint dwID, ref tagPOINT ppt, object pcmdtReserved, object pdispReserved);
-		void GetHostInfo(ref DOCHOSTUIINFO theHostUIInfo);
-		void ShowUI(uint dwID, ref object pActiveObject, ref object pCommandTarget, ref object pFrame, ref object pDoc);
-		void HideUI();
-		void UpdateUI();
-		void EnableModeless(int fEnable);
-		void OnDocWindowActivate(int fActivate);
-		void OnFrameWindowActivate(int fActivate);
-		void ResizeBorder(ref tagRECT prcBorder, int pUIWindow, int fRameWindow);
-		uint TranslateAccelerator(ref tagMSG lpMsg, ref Guid pguidCmdGroup, uint nCmdID);
-		void GetOptionKeyPath(ref string pchKey, uint dw);
-		object GetDropTarget(ref object pDropTarget);
-		object GetExternal();
-		uint TranslateUrl(uint dwTranslate, string URLIn, ref string URLOut);
-		System.Windows.Forms.IDataObject FilterDataObject(System.Windows.Forms.IDataObject pDO);
 	}
 
 	public interface ICustomDoc
@@ -241,7 +210,6 @@ namespace mshtml
 
 	public interface IHTMLElementCollection
 	{
-		int length { get; }
 		object item(object name, object index);
 	}
 
@@ -316,8 +284,6 @@ namespace mshtml
 		{
 			return new HTMLTxtRange(this, moView.SelectionStart, Math.Min(moView.SelectionStart + moView.SelectionLength, moView.TextLength));
 		}
-
-		public int length { get { return moAnchors.Count; } }
 
 		public object item(object name, object index)
 		{
@@ -523,7 +489,7 @@ namespace mshtml
 		}
 	}
 
-	internal class HTMLTxtRange : IHTMLTxtRange, IHTMLTextRangeMetrics
+	internal class HTMLTxtRange : IHTMLTxtRange
 	{
 		private HTMLDocumentClass moDocument;
 		private int miStart;
