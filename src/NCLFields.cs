@@ -236,8 +236,8 @@ namespace BRATERIA
 		{
 			// Places the window at the bottom right of the working area of the screen it is on.
 			Rectangle ScreenArea = System.Windows.Forms.Screen.GetWorkingArea(this);
-			this.Left = ScreenArea.Width-this.Width;
-			this.Top = ScreenArea.Height-this.Height;
+			this.Left = ScreenArea.Right-this.Width;
+			this.Top = ScreenArea.Bottom-this.Height;
 			// Selecting the alphabetical option first makes the alphabetical title list the
 			// visible one before the lists are filled.
 			rbtAlph.Select();
@@ -273,7 +273,7 @@ namespace BRATERIA
 				// Hashtable.Add throw and stop the load.
 				if (arrStrLine[0].Trim().Length > 0)
 				{
-					cmbAuthor.Items.Add(arrStrLine[0]);
+					cmbAuthor.Items.Add(arrStrLine[0].Trim());
 
 					// store search string in hash
 					this.moAuthorHash.Add(arrStrLine[0].Trim(), this.getAuthorSearchString(arrStrLine));

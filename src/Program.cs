@@ -1923,7 +1923,7 @@ namespace BRATERIA
 						while((label = reader.ReadLine()) != null)
 						{
 							if (label != "")label += "\n";
-							if (label.IndexOf(Globals.Title) < 0)final += label;
+							if (label.IndexOf(">" + Globals.Title + "</a>") < 0)final += label;
 						}
 						reader.Close();
 						System.IO.TextWriter writer = new System.IO.StreamWriter(Application.StartupPath + "\\Data\\Bookmarks\\bookmarks.txt");
@@ -2176,6 +2176,7 @@ namespace BRATERIA
 				}
 				catch (Exception tErr)
 				{
+					myDBConn.Close();
 					MessageBox.Show(tErr.Message);
 				}
 			}
@@ -2436,7 +2437,7 @@ namespace BRATERIA
 			
 			/*if anything was copied in res, then remove it*/
 			if (copyText.IndexOf(" Hits.\r\n \r\n", 0, copyText.Length) > -1)
-				copyText = copyText.Substring(copyText.IndexOf(" Hits.\r\n \r\n", 0, copyText.Length) + 16, copyText.Length - copyText.IndexOf(" Hits.\r\n \r\n", 0, copyText.Length) - 16);
+				copyText = copyText.Substring(copyText.IndexOf(" Hits.\r\n \r\n", 0, copyText.Length) + 11, copyText.Length - copyText.IndexOf(" Hits.\r\n \r\n", 0, copyText.Length) - 11);
 			//Append text in the current caret position
 			poRichTextbox.SelectedText += copyText;
 		}
@@ -2558,9 +2559,9 @@ namespace BRATERIA
                 {
                     printDoc.Print();
                 }
-                catch (System.Exception)
+                catch (System.Exception tErr)
                 {
-
+                    MessageBox.Show(tErr.Message);
                 }
 
             }
@@ -3077,8 +3078,14 @@ namespace BRATERIA
 						rtb.LoadFile(path);
 						fileLoaded = true;
 					}
-					catch(System.Exception)
+					catch(System.Exception ex)
 					{
+						// Only a file that cannot be opened is waited for; one that cannot be read as RTF is reported once.
+						if(!(ex.GetBaseException() is System.IO.IOException))
+						{
+							System.Windows.Forms.MessageBox.Show(path + " could not be loaded: " + ex.GetBaseException().Message);
+							break;
+						}
 						System.Windows.Forms.MessageBox.Show(path + " is in use.  Please close the file and then click OK");
 					}
 				}

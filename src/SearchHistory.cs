@@ -16,8 +16,8 @@ namespace BRATERIA
 
 			public void CloseWindow()
 			{
-				// close the form
-				frm.Close();
+				// close the form on the thread that owns it
+				frm.BeginInvoke(new System.Windows.Forms.MethodInvoker(frm.Close));
 			}
 		}
 
@@ -151,7 +151,7 @@ namespace BRATERIA
 			{
 				form1.txtSearch.Text = lbxSearchHistory.Text;
 				// The close is started on a new thread rather than called directly from this
-				// double-click handler.
+				// double-click handler; the thread hands it back to the form's own thread.
 				WorkerThreadHandler myWorkerThreadHandler = new WorkerThreadHandler();
 				myWorkerThreadHandler.frm= this;
 				System.Threading.ThreadStart myThreadDelegate = new System.Threading.ThreadStart(myWorkerThreadHandler.CloseWindow);

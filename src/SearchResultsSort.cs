@@ -327,8 +327,8 @@ namespace BRATERIA
 		}
 
 		/// <summary>
-		/// Load runs once per form instance, not each time it is shown again, so after Cancel the
-		/// lists keep the user's discarded picks instead of being reset from Globals.
+		/// Load runs once per form instance, not each time it is shown again, so Cancel runs it
+		/// again to reset the lists from Globals.
 		/// </summary>
 		private void SearchResultsSort_Load(object sender, System.EventArgs e) {
 			// Each stored index must be -1 or below that list's item count, or setting
@@ -344,9 +344,11 @@ namespace BRATERIA
 		}
 
 		/// <summary>
-		/// Only hides the form and writes nothing back, which is what discards the choices.
+		/// Writes nothing back, which is what discards the choices, and puts the stored ones back
+		/// in the lists before hiding the form.
 		/// </summary>
 		private void btnCancel_Click(object sender, System.EventArgs e) {
+			SearchResultsSort_Load(sender, e);
 			this.Visible = false;
 		}
 

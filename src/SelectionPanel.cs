@@ -35,21 +35,21 @@ namespace BRATERIA
 
 			public static string sayIt(int collection){
 				switch (collection){
-					case 1 :
+					case 0 :
 						return "Writings English";  
-					case 2:
+					case 1:
 						return "Writings Latin";
-					case 3:
+					case 2:
 						return "New Church LIfe";
-					case 4:
+					case 3:
 						return "Books and Monographs";
-					case 5:
+					case 4:
 						return "Journal of Education";
-					case 6:
+					case 5:
 						return "Theta Alpha Journal";
-					case 7: 
+					case 6: 
 						return "New Church Translations";
-					case 8:
+					case 7:
 						return "Pre Revelatory";
 					default :
 						return "";
@@ -744,6 +744,7 @@ namespace BRATERIA
 				
 				str = SR.ReadLine();
 			}//End while
+			SR.Close();
 		
 			numItems = DisplayList.Count;
 			// This is a separate copy of the list in file order. Sorting DisplayList later leaves
@@ -824,13 +825,13 @@ namespace BRATERIA
 			
 			
 				// When the favourites window was used, its checked rows replace the favourite
-				// indices and are saved to disk. Its rows are added in DisplayList order, so its
-				// indices match alphaIndex only while that list is unsorted.
+				// indices and are saved to disk. Its rows are added in DisplayList order, so each
+				// row is turned back into its work's alphaIndex.
 				if (SWused)  //SW = Separate window
 				{
 					specialIndices.Clear();
 					foreach (int i in SW.checkedListBox1.CheckedIndices)
-					{specialIndices.Insert(tBnob++,i);}
+					{specialIndices.Insert(tBnob++,((ChoiceListStuff)DisplayList[i]).alphaIndex);}
 					putFULtoDisk(specialIndices);
 					clearPanel1Please();
 				}
@@ -841,6 +842,8 @@ namespace BRATERIA
 			int i1 = 0;//incremental
 						
 			clearPanel1Please();
+			// The boxes of the last list go with its controls, so none is left past the new list's end.
+			Array.Clear(MyChoice, 0, arraySize);
 			// Favourites are drawn first, in the order stored, stacked from TopOfForm down.
 			foreach (int specIndex in specialIndices) 
 			{ 
@@ -1244,12 +1247,12 @@ namespace BRATERIA
 				Items[i++] = tmp.title;
 			SW.checkedListBox1.Items.AddRange(Items);
 		
-			// Favourite indices are alphaIndex values but check rows of the window, which is
-			// filled from DisplayList; the two line up only while that list is in file order.
+			// Favourite indices are alphaIndex values; each checks the window's row of that work,
+			// which is filled from DisplayList.
 			foreach (int chkd in globalSpecialIndices)
 			{
 	
-				SW.checkedListBox1.SetItemCheckState(chkd,CheckState.Checked);
+				SW.checkedListBox1.SetItemCheckState(DisplayList.IndexOf(DisplayListAlpha[chkd]),CheckState.Checked);
 			}
 			SWused = true;
 			

@@ -306,10 +306,12 @@ namespace BRATERIA
 		}
 
 		/// <summary>
-		/// Hides without writing to Globals, so the stored sort orders stay as they were.
+		/// Hides without writing to Globals, so the stored sort orders stay as they were, and
+		/// puts them back in the lists for the next time the form is shown.
 		/// </summary>
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
+			TextSelectionSort_Load(sender, e);
 			this.Visible = false;
 		}
 

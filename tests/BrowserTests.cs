@@ -16,18 +16,19 @@ public class BrowserTests
 	{
 		Ui.Run(delegate
 		{
-			File.WriteAllText(BookmarksFile, "");
+			string other = "<a href=?cmd=getdoc&DocId=14>Heaven and Hell n. 10</a><br>\n";
+			File.WriteAllText(BookmarksFile, other);
 			searchDemo form = PassageTests.StartAtHeavenAndHell();
 			Control panel = (Control)Ui.Get(form, "mwbBookmarks");
 			Button btnBookmark = (Button)Ui.Get(form, "btnBookmark");
 			Assert.Equal("Bookmark Document", btnBookmark.Text);
 			Ui.Click(form, "btnBookmark");
 			Assert.Contains(">Heaven and Hell n. 1</a><br>", File.ReadAllText(BookmarksFile));
-			Assert.Equal("Heaven and Hell n. 1", panel.Text.Trim());
+			Assert.Equal("Heaven and Hell n. 10\nHeaven and Hell n. 1", panel.Text.Trim());
 			Assert.Equal("Remove Bookmark", btnBookmark.Text);
 			Ui.Click(form, "btnBookmark");
-			Assert.Equal("", File.ReadAllText(BookmarksFile));
-			Assert.Equal("", panel.Text.Trim());
+			Assert.Equal(other, File.ReadAllText(BookmarksFile));
+			Assert.Equal("Heaven and Hell n. 10", panel.Text.Trim());
 			Assert.Equal("Bookmark Document", btnBookmark.Text);
 			Ui.Stop(form);
 		});

@@ -51,6 +51,10 @@ public class CopiedTextTests
 			Ui.Stop(form);
 			searchDemo again = Ui.Start();
 			Assert.Equal("Title\nKept between runs.", again.rtbCopied1.Text.TrimEnd('\n'));
+			Ui.Stop(again);
+			File.WriteAllText(path, "{\\rtf1\\'zz}");
+			again = Ui.Start();
+			Assert.StartsWith(path + " could not be loaded", Assert.Single(Ui.Messages));
 			Globals.copTextPathStr[0] = "";
 			Ui.Stop(again);
 			File.Delete(path);

@@ -119,6 +119,12 @@ public class SearchTests
 			((ComboBox)Ui.Get(sortForm, "cmbSortEnglish")).SelectedItem = "Date Written";
 			((Button)Ui.Get(sortForm, "btnOK")).PerformClick();
 			Assert.Equal(new string[] { "True Christian Religion n. 2 (1)", "True Christian Religion n. 3 (1)", "Divine Love and Wisdom n. 2 (2)", "Heaven and Hell n. 3 (1)" }, Ui.SearchRows(form, "one or mutual"));
+			Ui.Click(form, "mnuItmSearchResSortOrder");
+			((ComboBox)Ui.Get(sortForm, "cmbSortEnglish")).SelectedItem = "Occurrences";
+			((Button)Ui.Get(sortForm, "btnCancel")).PerformClick();
+			Ui.Click(form, "mnuItmSearchResSortOrder");
+			((Button)Ui.Get(sortForm, "btnOK")).PerformClick();
+			Assert.Equal("True Christian Religion n. 2 (1)", Ui.SearchRows(form, "one or mutual")[0]);
 			Globals.selectEnglishResults = 0;
 			Ui.Stop(form);
 		});
@@ -145,6 +151,15 @@ public class SearchTests
 			list.SelectedItem = "love";
 			((Button)Ui.Get(history, "btnSelect")).PerformClick();
 			Assert.Equal("love", form.txtSearch.Text);
+			Ui.Click(form, "menuItem5");
+			history = (Form)Application.OpenForms[Application.OpenForms.Count - 1];
+			list = (ListBox)Ui.Get(history, "lbxSearchHistory");
+			list.SelectedItem = "wisdom";
+			typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+			for (int i = 0; i < 20 && !history.IsDisposed; i++)
+				Ui.Pump();
+			Assert.Equal("wisdom", form.txtSearch.Text);
+			Assert.True(history.IsDisposed);
 			Ui.Stop(form);
 		});
 	}

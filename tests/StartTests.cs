@@ -71,6 +71,13 @@ public class StartTests
 			Assert.Equal(4, form.moSelectionPanel.getSelectedFilenames().Count);
 			((Button)Ui.Get(form.moSelectionPanel, "btnCheckNone")).PerformClick();
 			Assert.Empty(form.moSelectionPanel.getSelectedFilenames());
+			Ui.Check(form, "True Christian Religion");
+			Ui.Collection(form, 4);
+			Assert.Empty(form.moSelectionPanel.getSelectedFilenames());
+			Ui.Collection(form, 0);
+			Ui.Check(form);
+			Ui.Collection(form, 4); // saves no ticks for the next start
+			Ui.Collection(form, 0);
 			Ui.Stop(form);
 		});
 	}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -200,9 +201,30 @@ public class WindowTests
 			books.checkedListBox1.SetItemChecked(3, false);
 			((Button)Ui.Get(books, "btnCancel")).PerformClick();
 			Assert.Equal("True Christian Religion", StartTests.Titles(again)[0]);
+			SortBy(again, "Date Written");
+			((MenuItem)Ui.Get(again, "mnuItmFreqUsed")).PerformClick();
+			books = (frmSepWindow)Ui.Get(again.moSelectionPanel, "SW");
+			books.checkedListBox1.SetItemChecked(3, false);
+			books.checkedListBox1.SetItemChecked(2, true); // Divine Love and Wisdom, in the order of the list
+			((Button)Ui.Get(books, "btnOK")).PerformClick();
+			Ui.Pump();
+			Assert.Equal("Divine Love and Wisdom", StartTests.Titles(again)[0]);
+			((MenuItem)Ui.Get(again, "mnuItmFreqUsed")).PerformClick();
+			books = (frmSepWindow)Ui.Get(again.moSelectionPanel, "SW");
+			Assert.Equal(new object[] { "Divine Love and Wisdom " }, new ArrayList(books.checkedListBox1.CheckedItems).ToArray());
+			((Button)Ui.Get(books, "btnCancel")).PerformClick();
+			SortBy(again, "Title");
 			Ui.Stop(again);
 			File.Delete("FUL_0.txt");
 		});
+	}
+
+	private static void SortBy(searchDemo form, string order)
+	{
+		Ui.Click(form, "mnuItmTextSelSortOrder");
+		Form sortForm = (Form)Ui.Get(form, "textSelectionSortForm");
+		((ComboBox)Ui.Get(sortForm, "cmbSortEnglish")).SelectedItem = order;
+		((Button)Ui.Get(sortForm, "btnOK")).PerformClick();
 	}
 
 	[Fact]
@@ -211,15 +233,17 @@ public class WindowTests
 		Ui.Run(delegate
 		{
 			searchDemo form = Ui.Start();
+			SortBy(form, "Date Written");
+			Assert.Equal(new string[] { "Heaven and Hell", "Heaven and its Wonders and Hell", "Divine Love and Wisdom", "True Christian Religion" }, StartTests.Titles(form));
+			SortBy(form, "Title");
+			Assert.Equal(new string[] { "Divine Love and Wisdom", "Heaven and Hell", "Heaven and its Wonders and Hell", "True Christian Religion" }, StartTests.Titles(form));
 			Ui.Click(form, "mnuItmTextSelSortOrder");
 			Form sortForm = (Form)Ui.Get(form, "textSelectionSortForm");
 			((ComboBox)Ui.Get(sortForm, "cmbSortEnglish")).SelectedItem = "Date Written";
-			((Button)Ui.Get(sortForm, "btnOK")).PerformClick();
-			Assert.Equal(new string[] { "Heaven and Hell", "Heaven and its Wonders and Hell", "Divine Love and Wisdom", "True Christian Religion" }, StartTests.Titles(form));
+			((Button)Ui.Get(sortForm, "btnCancel")).PerformClick();
 			Ui.Click(form, "mnuItmTextSelSortOrder");
-			((ComboBox)Ui.Get(sortForm, "cmbSortEnglish")).SelectedItem = "Title";
 			((Button)Ui.Get(sortForm, "btnOK")).PerformClick();
-			Assert.Equal(new string[] { "Divine Love and Wisdom", "Heaven and Hell", "Heaven and its Wonders and Hell", "True Christian Religion" }, StartTests.Titles(form));
+			Assert.Equal("Divine Love and Wisdom", StartTests.Titles(form)[0]);
 			Ui.Stop(form);
 		});
 	}
