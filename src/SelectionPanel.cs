@@ -755,6 +755,8 @@ namespace BRATERIA
 		
 		public void clearPanel1Please(){
 			moSelectionPanel.Controls.Clear();
+			// The boxes of the last list go with its controls, so none is left past a new list's end.
+			Array.Clear(MyChoice, 0, arraySize);
 			putInTheButtons();
 		}//end clearPanel1Please
 
@@ -842,8 +844,6 @@ namespace BRATERIA
 			int i1 = 0;//incremental
 						
 			clearPanel1Please();
-			// The boxes of the last list go with its controls, so none is left past the new list's end.
-			Array.Clear(MyChoice, 0, arraySize);
 			// Favourites are drawn first, in the order stored, stacked from TopOfForm down.
 			foreach (int specIndex in specialIndices) 
 			{ 
