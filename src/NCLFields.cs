@@ -264,23 +264,30 @@ namespace BRATERIA
 			strLine = typeList.ReadLine();
 			cmbAuthor.Items.Add("ALL");
 			// split horizontal file into arrays
-			while (strLine!=null)
+			// The reader is closed even when a line stops the load.
+			try
 			{
-				// Each author line is tab separated: the first column is the name shown in the
-				// list, and the rest are the variations searched for it.
-				arrStrLine = strLine.Split(new char[]{'\t'});
-				// Lines with a blank first column are skipped; a repeated name would make
-				// Hashtable.Add throw and stop the load.
-				if (arrStrLine[0].Trim().Length > 0)
+				while (strLine!=null)
 				{
-					cmbAuthor.Items.Add(arrStrLine[0].Trim());
+					// Each author line is tab separated: the first column is the name shown in the
+					// list, and the rest are the variations searched for it.
+					arrStrLine = strLine.Split(new char[]{'\t'});
+					// Lines with a blank first column are skipped; a repeated name would make
+					// Hashtable.Add throw and stop the load.
+					if (arrStrLine[0].Trim().Length > 0)
+					{
+						cmbAuthor.Items.Add(arrStrLine[0].Trim());
 
-					// store search string in hash
-					this.moAuthorHash.Add(arrStrLine[0].Trim(), this.getAuthorSearchString(arrStrLine));
+						// store search string in hash
+						this.moAuthorHash.Add(arrStrLine[0].Trim(), this.getAuthorSearchString(arrStrLine));
+					}
+					strLine = typeList.ReadLine();
 				}
-				strLine = typeList.ReadLine();
 			}
-			typeList.Close();
+			finally
+			{
+				typeList.Close();
+			}
 
 			typeList = new StreamReader(Application.StartupPath+"\\Data\\Lists\\BigTitle.txt");
 			strLine = typeList.ReadLine();

@@ -754,7 +754,13 @@ namespace BRATERIA
 		}//END ReadTheList
 		
 		public void clearPanel1Please(){
+			// The rows go for good and are disposed, so their handles are freed; the buttons are put back below.
+			Control[] rows = new Control[moSelectionPanel.Controls.Count];
+			moSelectionPanel.Controls.CopyTo(rows, 0);
 			moSelectionPanel.Controls.Clear();
+			foreach (Control row in rows)
+				if (row is Panel)
+					row.Dispose();
 			// The boxes of the last list go with its controls, so none is left past a new list's end.
 			Array.Clear(MyChoice, 0, arraySize);
 			putInTheButtons();
