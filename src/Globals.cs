@@ -140,7 +140,7 @@ namespace BRATERIA
 				case "Title": return 1;
 				case "Date Published": return 2;
 				case "Date Written":
-					if (collection == 2)
+					if (collection == SelectionPanel.TextCollection.NCL)
 						return 4;
 					else
 						return 3;

@@ -1561,35 +1561,35 @@ namespace BRATERIA
 
 			switch(moSelectionPanel.GlobalCollection)
 			{
-				case 0:
+				case SelectionPanel.TextCollection.WritingsEnglish:
 					Globals.index = Application.StartupPath + "\\Data\\Indexes\\Writings\\";
                     Globals.IndexName="&Index=" + Application.StartupPath.Replace(@"\","%5c") + "%5cData%5cIndexes%5cWritings";
 					break;
-				case 1:
+				case SelectionPanel.TextCollection.WritingsLatin:
 					Globals.index = Application.StartupPath + "\\Data\\Indexes\\Latin\\";
                     Globals.IndexName="&Index=" + Application.StartupPath.Replace(@"\","%5c") + "%5cData%5cIndexes%5cLatin";
 					break;
-				case 2:
+				case SelectionPanel.TextCollection.NCL:
 					Globals.index = Application.StartupPath + "\\Data\\Indexes\\NCL\\";
                     Globals.IndexName="&Index=" + Application.StartupPath.Replace(@"\","%5c") + "%5cData%5cIndexes%5cNCL";
 					break;
-				case 3:
+				case SelectionPanel.TextCollection.Books_Monographs:
 					Globals.index = Application.StartupPath + "\\Data\\Indexes\\Coll-Books\\";
                     Globals.IndexName="&Index=" + Application.StartupPath.Replace(@"\","%5c") + "%5cData%5cIndexes%5cColl-Books";
 					break;
-				case 4:
+				case SelectionPanel.TextCollection.JOE:
 					Globals.index = Application.StartupPath + "\\Data\\Indexes\\Coll-Education\\";
                     Globals.IndexName="&Index=" + Application.StartupPath.Replace(@"\","%5c") + "%5cData%5cIndexes%5cColl-Education";
                     break;
-				case 5:
+				case SelectionPanel.TextCollection.TAJ:
 					Globals.index = Application.StartupPath + "\\Data\\Indexes\\Coll-Theta\\";
                     Globals.IndexName="&Index=" + Application.StartupPath.Replace(@"\","%5c") + "%5cData%5cIndexes%5cColl-Theta";
 					break;
-				case 6:
+				case SelectionPanel.TextCollection.NcTrans:
 					Globals.index = Application.StartupPath + "\\Data\\Indexes\\Scripture\\";
                     Globals.IndexName="&Index=" + Application.StartupPath.Replace(@"\","%5c") + "%5cData%5cIndexes%5cScripture";
 					break;
-				case 7:
+				case SelectionPanel.TextCollection.Pre_T:
 					Globals.index = Application.StartupPath + "\\Data\\Indexes\\Pre_Theo\\";
                     Globals.IndexName="&Index=" + Application.StartupPath.Replace(@"\","%5c") + "%5cData%5cIndexes%5cPre_Theo";
 					break;
@@ -1650,7 +1650,7 @@ namespace BRATERIA
 					sRequest += " and xfilter(";
 		
 					//add file name limiting
-					if(this.moSelectionPanel.GlobalCollection == 2)
+					if(this.moSelectionPanel.GlobalCollection == SelectionPanel.TextCollection.NCL)
 					{
 						foreach(string theFilename in moSelectionPanel.getSelectedFilenames())
 							sRequest += " name \"" + theFilename + "_HTML.*\"";
@@ -3252,7 +3252,7 @@ namespace BRATERIA
 
 		void IOleClientSite.GetContainer(ref object ppContainer)
 		{
-			ppContainer = (object)this;
+			ppContainer = this;
 		}
 
 		void IOleClientSite.ShowObject()

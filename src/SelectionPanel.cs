@@ -35,21 +35,21 @@ namespace BRATERIA
 
 			public static string sayIt(int collection){
 				switch (collection){
-					case 0 :
+					case WritingsEnglish:
 						return "Writings English";  
-					case 1:
+					case WritingsLatin:
 						return "Writings Latin";
-					case 2:
+					case NCL:
 						return "New Church LIfe";
-					case 3:
+					case Books_Monographs:
 						return "Books and Monographs";
-					case 4:
+					case JOE:
 						return "Journal of Education";
-					case 5:
+					case TAJ:
 						return "Theta Alpha Journal";
-					case 6: 
+					case NcTrans:
 						return "New Church Translations";
-					case 7:
+					case Pre_T:
 						return "Pre Revelatory";
 					default :
 						return "";
@@ -1313,28 +1313,28 @@ namespace BRATERIA
 		public void enableSortOrder(int collectionPicked){
 
 			switch(collectionPicked){
-				case 0: //WritingsEnglish
+				case TextCollection.WritingsEnglish:
 					this.mnuItmFreqUsed.Enabled = true;
 					break;
-				case 1://Writings Latin
+				case TextCollection.WritingsLatin:
 					this.mnuItmFreqUsed.Enabled = true;
 					break;
-				case 2 : //NCL
+				case TextCollection.NCL:
 					this.mnuItmFreqUsed.Enabled = false;
 					break;
-				case 3://Books and Monographs
+				case TextCollection.Books_Monographs:
 					this.mnuItmFreqUsed.Enabled = true;
 					break;
-				case 4://Journal of Education
+				case TextCollection.JOE://Journal of Education
 					this.mnuItmFreqUsed.Enabled = false;
 					break;
-				case 5://Thea Alpha Journal
+				case TextCollection.TAJ://Thea Alpha Journal
 					this.mnuItmFreqUsed.Enabled = false;
 					break;
-				case 6://NC Translations
+				case TextCollection.NcTrans://NC Translations
 					this.mnuItmFreqUsed.Enabled = false;
 					break;
-				case 7://Pre Revelatory
+				case TextCollection.Pre_T://Pre Revelatory
 					this.mnuItmFreqUsed.Enabled = true;
 					break;
 			}
