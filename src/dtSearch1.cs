@@ -478,7 +478,7 @@ namespace BRATERIA
 			else
 				sid = res2.get_DocDetailItem("_displayName");
 
-			if (res2.get_DocDetailItem("_indexPath").TrimEnd('\\') == Globals.path + @"\Data\Indexes\Writings")
+			if (res2.get_DocDetailItem("_indexPath") == Globals.path + @"\Data\Indexes\Writings\")
 			{
 				Globals.prevEngABTitle = res2.get_DocDetailItem("_displayName");
 			}
