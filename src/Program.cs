@@ -1858,7 +1858,7 @@ namespace BRATERIA
 					while((label = reader.ReadLine()) != null)
 					{
 						if (label != "")label += "\n";
-						if (label.IndexOf(Globals.Title) < 0)final += label;
+						if (label.IndexOf(">" + Globals.Title + "</a>") < 0)final += label;
 					}
 					reader.Close();
 					System.IO.TextWriter writer = new System.IO.StreamWriter(Application.StartupPath + "\\Data\\Bookmarks\\bookmarks.txt");
@@ -2183,10 +2183,10 @@ namespace BRATERIA
 			else if(Globals.IndexName == "&Index=" + Application.StartupPath.Replace(@"\","%5c") + "%5cData%5cIndexes%5cLatin")
 			{	
 				btnTranslation.Enabled = false;
+				OleDbConnection myDBConn;
+                myDBConn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\Data\\DB\\Stairs.mdb");
 				try
 				{
-					OleDbConnection myDBConn;
-                    myDBConn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\Data\\DB\\Stairs.mdb");
 					myDBConn.Open();
 
 					string myQuery;
@@ -2206,6 +2206,7 @@ namespace BRATERIA
 				}
 				catch (Exception tErr)
 				{
+					myDBConn.Close();
 					MessageBox.Show(tErr.Message);
 				}
 			}
