@@ -212,7 +212,7 @@ namespace BRATERIA
 			int x = res.Count;
 			ArrayList items = new ArrayList ();
 			Hashtable autoStopHash;
-			ListViewItem test;
+			ListViewItem listItem;
 
 
 			if (Globals.IndexName.IndexOf("Writings") > -1)
@@ -226,17 +226,17 @@ namespace BRATERIA
 					if (! autoStopHash.ContainsKey(res.get_DocDetailItem("Alpha")))
 					{
 						autoStopHash.Add (res.get_DocDetailItem("Alpha"), true);
-						test = new ListViewItem (res.get_DocDetailItem ("_displayName"));
+						listItem = new ListViewItem (res.get_DocDetailItem ("_displayName"));
 
 						// add the hit count if it is a Boolean Search.
 
 						if ((res.Request != null) && (res.Request.IndexOf("xfilter") > 0 ))
 						{
-							test.SubItems.Add("(" + res.DocHitCount + ")");
+							listItem.SubItems.Add("(" + res.DocHitCount + ")");
 						}
 
 
-						items.Add	(test);
+						items.Add	(listItem);
 						// GetNthDoc(i++) has already advanced i, so i - 1 is the position just
 						// read.
 						resultsHash.Add (items.Count - 1, i - 1);
@@ -252,16 +252,16 @@ namespace BRATERIA
 				{
 					res.GetNthDoc (i++);
 
-					test = new ListViewItem (res.get_DocDetailItem ("_displayName"));
+					listItem = new ListViewItem (res.get_DocDetailItem ("_displayName"));
 
 					// add the hit count if it is a Boolean Search.
 
 					if ((res.Request != null) && (res.Request.IndexOf("xfilter") > 0 ))
 					{
-						test.SubItems.Add("(" + res.DocHitCount + ")");
+						listItem.SubItems.Add("(" + res.DocHitCount + ")");
 					}
 
-					items.Add	(test);
+					items.Add	(listItem);
 				}
 			
 			// All rows are added in one AddRange call. The label counts listed rows, not
@@ -280,7 +280,7 @@ namespace BRATERIA
 
 			string sid = "", hname = "";
 			int i = 0;
-			int dupCount = 0;
+			int numberPosition = 0;
 
 			dtSearch.Engine.Options opt = new Options();
 			opt.SegmentationRulesFile = Globals.path + "\\fileseg.xml";
@@ -311,10 +311,10 @@ namespace BRATERIA
 			Globals.Title = res.get_DocDetailItem("_displayName");
 
 			// get name of document
-			dupCount = Globals.Title.IndexOf(" n.");
+			numberPosition = Globals.Title.IndexOf(" n.");
 
 			// Get Doc. and number if there is " n."
-			if (dupCount > -1)
+			if (numberPosition > -1)
 			{
 				Globals.prevEngTrans = res.get_DocDetailItem("_displayName");
 				sid = res.get_DocDetailItem("Doc");
@@ -402,8 +402,6 @@ namespace BRATERIA
 					form1.lblNumber.Text = res.get_DocDetailItem ("author");
 					hname = hname.Substring(hname.LastIndexOf(@"\") + 1);
 					hname.Replace(Globals.index, "");
-					string strYear;
-					strYear = hname.Substring(0, 4);
 					form1.lblYear.Text = hname.Substring(0, 4);
 					form1.lblType.Text = res.get_DocDetailItem ("type");
 				}
@@ -430,9 +428,7 @@ namespace BRATERIA
 
 			fc.Execute();
  
-			string outString = fc.OutputString;
-
-			return (outString);
+			return (fc.OutputString);
 
 		}
 
@@ -441,7 +437,7 @@ namespace BRATERIA
 		public string NavResults (string doc)
 		{
 			string sid = "";
-			int dupCount = 0;
+			int numberPosition = 0;
 
 			// create the new search results object
 
@@ -457,7 +453,6 @@ namespace BRATERIA
 			res2.UrlDecodeItem (doc);
 			res2.GetNthDoc(0);
 
-			string docId = res2.get_DocDetailItem ("_docId");
 			Globals.docId = int.Parse(res2.get_DocDetailItem ("_docId"));
 
 			FileConverter fc = new FileConverter();
@@ -468,10 +463,10 @@ namespace BRATERIA
 			Globals.Title = res2.get_DocDetailItem("_displayName");
 	
 			// get name of document
-			dupCount = Globals.Title.IndexOf(" n.");
+			numberPosition = Globals.Title.IndexOf(" n.");
 
 			// Get Doc and number if there is " n.
-			if (dupCount > -1)
+			if (numberPosition > -1)
 			{
 				sid = res2.get_DocDetailItem("Doc");
 			}
@@ -505,7 +500,6 @@ namespace BRATERIA
 					form1.lblDoc.Text = sid;
 					form1.lblNumber.Text = res2.get_DocDetailItem ("author");
 					hname = hname.Substring(hname.LastIndexOf(@"\") + 1);
-					string dateTemp = hname.Substring(0, 4);
 					form1.lblYear.Text = hname.Substring(0, 4);
 				}
 
@@ -614,7 +608,7 @@ namespace BRATERIA
 			if (res2.Count > 0)
 			{
 				string sid = "";
-				int dupCount = 0;
+				int numberPosition = 0;
 
 				Options opt = new Options();
 				opt.FieldFlags = dtSearch.Engine.FieldFlags.dtsoFfSkipFilenameField | dtSearch.Engine.FieldFlags.dtsoFfSkipDocumentProperties | dtSearch.Engine.FieldFlags.dtsoFfOfficeSkipHiddenContent;
@@ -623,7 +617,6 @@ namespace BRATERIA
 
 				res2.GetNthDoc(0);
 
-				string docId = res2.get_DocDetailItem ("_docId");
 				Globals.docId = int.Parse(res2.get_DocDetailItem ("_docId"));
 
 				FileConverter fc = new FileConverter();
@@ -631,15 +624,14 @@ namespace BRATERIA
 				fc.Hits = res2.DocHits;
 				fc.OutputToString = true;
 				fc.Flags = ConvertFlags.dtsConvertGetFromCache | ConvertFlags.dtsConvertInlineContainer | ConvertFlags.dtsConvertSkipHiddenContent;
-				fc.OutputToString = true;
 
 				Globals.Title = res2.get_DocDetailItem("_displayName");
 	
 				// get name of document
-				dupCount = Globals.Title.IndexOf(" n.");
+				numberPosition = Globals.Title.IndexOf(" n.");
 
 				// Get Doc and number if there is " n.
-				if (dupCount > -1)
+				if (numberPosition > -1)
 				{
 					sid = res2.get_DocDetailItem("Doc");
 				}
@@ -671,8 +663,6 @@ namespace BRATERIA
 						form1.lblNumber.Text = res2.get_DocDetailItem ("author");
 						hname = hname.Substring(hname.LastIndexOf(@"\") + 1);
 						hname.Replace(Globals.index, "");
-						string strYear;
-						strYear = hname.Substring(0, 4);
 						form1.lblYear.Text = hname.Substring(0, 4);
 					}
 
