@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
-using BRATERIA;
 
 namespace BRATERIA
 {
@@ -511,9 +510,6 @@ namespace BRATERIA
 				Globals.strType = " and (type contains(\"?*\"))";
 			}
 			Globals.globalSearchJob = form1.searchJob;
-			string temp = "xfilter(";
-
-			temp += ")";
 
 			form1.btnSearch_Click(null, null);
 			form1.tabControl1.SelectedIndex = 0;
@@ -602,8 +598,7 @@ namespace BRATERIA
 				}
 				else
 				{
-					string text = cmbAuthor.Text.Replace(",","");
-					Globals.strAuthor = " and (stdAuthor contains("+text+"))";
+					Globals.strAuthor = " and (stdAuthor contains("+cmbAuthor.Text.Replace(",","")+"))";
 				}
 			}
 			else
@@ -620,7 +615,7 @@ namespace BRATERIA
 			Globals.strTitle="";
 			string strTitle="";
 			strTitle = cmbTitleAlph.Text;
-			if (strTitle.Length > 0 && strTitle.Length > 0 && strTitle != "ALL")
+			if (strTitle.Length > 0 && strTitle != "ALL")
 			{
 				// Entries may carry a run of five spaces before a year; only the part before it is
 				// searched.
@@ -638,7 +633,6 @@ namespace BRATERIA
 		{
 			Globals.strTitle="";
 			string strTitle="";
-			string year="";
 			string [] arrTitle;
 
 			if (cmbTitleDate.Text.Length > 0 && cmbTitleDate.Text != "ALL")
@@ -649,7 +643,6 @@ namespace BRATERIA
 				{
 					arrTitle = cmbTitleDate.Text.Split(new char[]{' '},2);
 					strTitle = arrTitle[1].Trim();
-					year = arrTitle[0];
 				}
 				else
 				{
