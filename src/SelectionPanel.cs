@@ -108,19 +108,19 @@ namespace BRATERIA
 				msFilename = psFilename.Trim();
 				//Set up sizes and positions
 				int titleWidth = 368;
-				int extraHeight = 0;
-				// Books and Monographs shows an author column, so the row is widened by 180. The
-				// same 180 is reused below as the author label width.
+				int authorWidth = 0;
+				// Books and Monographs shows an author column, so the row is widened by 180, the
+				// author label width.
 				if (globalCollection==TextCollection.Books_Monographs){
 					titleWidth = 368;
-					extraHeight=180;
+					authorWidth=180;
 				}
 				
 				int authorLeft = titleWidth + 16;
-				// rangeLeft starts after the author label, whose width is extraHeight. For Books
+				// rangeLeft starts after the author label, whose width is authorWidth. For Books
 				// and Monographs with normal font that is 384+180+5 = 569, and the box then sits
 				// at 639.
-				int rangeLeft = authorLeft + extraHeight + 5;
+				int rangeLeft = authorLeft + authorWidth + 5;
 				int rangeWidth = 70;
 				if (globalUseBigFont) rangeWidth = 90;
 				int TB_Left = rangeLeft + rangeWidth;
@@ -138,7 +138,7 @@ namespace BRATERIA
 				//panelBox
 				panelBox.Location = new System.Drawing.Point(32, PBy);
 				panelBox.Name = "panelBox";
-				panelBox.Size = new System.Drawing.Size(titleWidth + extraHeight +176, componentHeight);
+				panelBox.Size = new System.Drawing.Size(titleWidth + authorWidth +176, componentHeight);
 				panelBox.TabIndex = 0;
 				panelBox.TabStop = false;
 				panelBox.Text = "";
@@ -171,8 +171,8 @@ namespace BRATERIA
 				this.labAuthor.Name = "labAuthor";
 				// When the author text is a single space the author label collapses to zero width.
 				// rangeLeft has already been computed, so the range column does not move.
-				if (labAuthorText==" ") extraHeight=0;
-				this.labAuthor.Size = new System.Drawing.Size(extraHeight,componentHeight);
+				if (labAuthorText==" ") authorWidth=0;
+				this.labAuthor.Size = new System.Drawing.Size(authorWidth,componentHeight);
 				this.labAuthor.TabIndex = 1;
 				if (globalUseBigFont) this.labAuthor.Font = new  Font("Tahoma", 10,FontStyle.Bold);
 				this.labAuthor.ForeColor = globalColor;
@@ -234,15 +234,12 @@ namespace BRATERIA
 				
 				if (str=="") return;
 				// Multiline is set on the box, so pressing Enter appends "\r\n" and the last
-				// character is the line feed (10). Every other keystroke returns early here and
+				// character is the line feed. Every other keystroke returns early here and
 				// nothing is looked up until Enter.
-				char z = str[str.Length-1]; //chop of the carriage return
-				int v = (int) z;
-
-				if (v == 10) //carriage return
+				if (str[str.Length-1] == '\n') //Enter
 				{//search
 					// Take index go to DisplayList get the actual index and search
-					ChoiceListStuff temp = 
+					ChoiceListStuff choice = 
 						(ChoiceListStuff) DisplayListAlpha[index];	
 		
 					Globals.transHigh = false;
@@ -275,7 +272,7 @@ namespace BRATERIA
 						case TextCollection.WritingsEnglish :
 							SQLcmd = "SELECT * FROM Notes n, Span s WHERE s.Book Like ? and Passage_Key = ?"
 								+ " AND Doc_ID >= s.First_Doc AND Doc_ID <= s.Last_Doc";
-							bookName = temp.title.Trim();
+							bookName = choice.title.Trim();
 
 							Globals.IndexName="&Index=" +
 								Application.StartupPath.Replace("\\","%5c")+
@@ -284,7 +281,7 @@ namespace BRATERIA
 						case TextCollection.WritingsLatin :
 							SQLcmd = "SELECT * FROM LatNotes n, Span s WHERE s.Book Like ? and Passage_Key = ?"
 								+ " AND Doc_ID >= s.First_Doc AND Doc_ID <= s.Last_Doc";
-							bookName = temp.title.Trim();
+							bookName = choice.title.Trim();
 
 							Globals.IndexName="&Index=" +	Application.StartupPath.Replace("\\","%5c")+
 								"%5cData%5cIndexes%5cLatin";
@@ -296,7 +293,7 @@ namespace BRATERIA
 							// taken from the sort file, while the other collections match on the
 							// displayed title. That title has had its leading article removed and
 							// its capitals changed by ReadTheList.
-							bookName = temp.filename.Trim();
+							bookName = choice.filename.Trim();
 							Globals.IndexName="&Index=" +	Application.StartupPath.Replace("\\","%5c")+
 								"%5cData%5cIndexes%5cPre_Theo";
 							break;
@@ -305,7 +302,7 @@ namespace BRATERIA
 								+ " AND Doc_ID >= s.First_Doc AND Doc_ID <= s.Last_Doc";
 							// Both sides are upper-cased, UCase in the SQL and ToUpper here, so
 							// the Like match for this collection ignores case.
-							bookName = temp.filename.Trim().ToUpper();
+							bookName = choice.filename.Trim().ToUpper();
 
 							Globals.IndexName="&Index=" +	Application.StartupPath.Replace("\\","%5c")+
 								"%5cData%5cIndexes%5cColl-Books";
@@ -313,7 +310,7 @@ namespace BRATERIA
 						case TextCollection.JOE :
 							SQLcmd = "SELECT * FROM CollEducationNotes n, Span s WHERE s.Book Like ? and Passage_Key = ?"
 								+ " AND Doc_ID >= s.First_Doc AND Doc_ID <= s.Last_Doc";
-							bookName = temp.title.Trim();
+							bookName = choice.title.Trim();
 
 							Globals.IndexName="&Index=" +	Application.StartupPath.Replace("\\","%5c")+
 								"%5cData%5cIndexes%5cColl-Education";
@@ -321,7 +318,7 @@ namespace BRATERIA
 						case TextCollection.TAJ :
 							SQLcmd = "SELECT * FROM CollThetaNotes n, Span s WHERE s.Book Like ? and Passage_Key = ?"
 								+ " AND Doc_ID >= s.First_Doc AND Doc_ID <= s.Last_Doc";
-							bookName = temp.title.Trim();
+							bookName = choice.title.Trim();
 
 							Globals.IndexName="&Index=" +	Application.StartupPath.Replace("\\","%5c")+
 								"%5cData%5cIndexes%5cColl-Theta";
@@ -329,7 +326,7 @@ namespace BRATERIA
 						case TextCollection.NcTrans :
 							SQLcmd = "SELECT * FROM NCTransNotes n, Span s WHERE s.Book Like ? and Passage_Key = ?"
 								+ " AND Doc_ID >= s.First_Doc AND Doc_ID <= s.Last_Doc";
-							bookName = temp.title.Trim();
+							bookName = choice.title.Trim();
 
 							Globals.IndexName="&Index=" +	Application.StartupPath.Replace("\\","%5c")+
 								"%5cData%5cIndexes%5cScripture";
@@ -492,13 +489,13 @@ namespace BRATERIA
 				// dateP must always parse as an integer. ReadTheList replaces an empty or "NESP"
 				// value with "4200" so that this Convert succeeds; any other non-numeric text
 				// throws here during the sort.
-				int iAuth = System.Convert.ToInt32(i.dateP);
-				int jAuth = System.Convert.ToInt32(j.dateP);
+				int iDate = System.Convert.ToInt32(i.dateP);
+				int jDate = System.Convert.ToInt32(j.dateP);
 				
 				string iTitle,jTitle;
 				
-				if (iAuth > jAuth) return 1;
-				if (iAuth < jAuth) return -1;
+				if (iDate > jDate) return 1;
+				if (iDate < jDate) return -1;
 
 				iTitle=i.title.ToLower();
 				jTitle=j.title.ToLower();
@@ -579,7 +576,7 @@ namespace BRATERIA
 		public bool SWused = false;
 		private frmSepWindow SW;
 
-		private int AlowSelectionCount =0;
+		private int AllowSelectionCount =0;
 		private bool newSort = false;
 		private ArrayList globalSpecialIndices = new ArrayList();
 	
@@ -731,7 +728,7 @@ namespace BRATERIA
 							
 					// "&&" is turned back into "&", so the file name uses a single ampersand.
 					lckFileName = lckFileName.Replace("&&","&");
-					title = RemoveArticles(title.ToString());
+					title = RemoveArticles(title);
 
 					title = ProperCapsForTitles(title);
 					#endregion
@@ -854,8 +851,8 @@ namespace BRATERIA
 			foreach (int specIndex in specialIndices) 
 			{ 
 				
-				ChoiceListStuff temp = (ChoiceListStuff)DisplayListAlpha[specIndex];
-				string labTitleText = temp.title;
+				ChoiceListStuff choice = (ChoiceListStuff)DisplayListAlpha[specIndex];
+				string labTitleText = choice.title;
 			
 				if (globalCollection != TextCollection.WritingsEnglish &&
 					globalCollection != TextCollection.WritingsLatin &&
@@ -866,17 +863,17 @@ namespace BRATERIA
 					globalCollection == TextCollection.Pre_T)
 					labTitleText = shortenTitle(labTitleText,titleWidth);
 		
-				string labRangeText = temp.range;
-				string labAuthorText = temp.author;
+				string labRangeText = choice.range;
+				string labAuthorText = choice.author;
 				if (labAuthorText == "zNO Author")
 					labAuthorText = "";
 				
 				labAuthorText = shortenTitle(labAuthorText,dateWidth);
 
-				string calledFilename = temp.filename;
+				string calledFilename = choice.filename;
 				MyChoice[specIndex] = new Choice_Box(thisBoxHeight, TopOfForm + (i1 * thisBoxHeight) , 
 					labTitleText,labAuthorText,labRangeText,ref tBnob, ref moSelectionPanel,
-					temp.alphaIndex,BoolChecked[specIndex],
+					choice.alphaIndex,BoolChecked[specIndex],
 					calledFilename);
 
 				i1++;
@@ -890,13 +887,12 @@ namespace BRATERIA
 				topOfNonIdx = TopOfForm + (i1*thisBoxHeight);
 				PutInBlankPanel(thisBoxHeight,topOfNonIdx);//For cosmetic spacing
 			}//end if i1>0
-			int cnt=0;
-			int nonIndexWidth =0;
+			int nonIndexOffset =0;
 
 			// The rest of the list starts below the favourites plus one blank row. For example, 3
 			// favourites at height 17 give an offset of (3+1)*17 = 68.
 			if (specialIndices.Count >0) 
-				nonIndexWidth = (specialIndices.Count +1) * thisBoxHeight;
+				nonIndexOffset = (specialIndices.Count +1) * thisBoxHeight;
 
 			foreach (ChoiceListStuff c in DisplayList)	
 			{
@@ -904,7 +900,7 @@ namespace BRATERIA
 				// one box. The rest follow the current sort order of DisplayList.
 				if (!specialIndices.Contains(c.alphaIndex))
 				{
-					topOfNonIdx = TopOfForm + (totalOfSpecIndexes * thisBoxHeight) + nonIndexWidth;
+					topOfNonIdx = TopOfForm + (totalOfSpecIndexes * thisBoxHeight) + nonIndexOffset;
 
 					
 					string labTitleText = c.title;
@@ -925,26 +921,23 @@ namespace BRATERIA
 				 
 					labAuthorText = shortenTitle(labAuthorText,dateWidth);
 
-					string calledFilename = c.filename;
-
 					MyChoice[c.alphaIndex] = new Choice_Box(thisBoxHeight,topOfNonIdx , 
 						labTitleText,labAuthorText,c.range,ref tBnob, 
 						ref moSelectionPanel,c.alphaIndex,BoolChecked[c.alphaIndex],
 						c.filename);
 					totalOfSpecIndexes= totalOfSpecIndexes+ 1;
 				}//end if specailindex contains c.alphaIndex
-				cnt++;
 			}//end foreach 
 
 
 
 
 			// Two blank panels are placed after the last row for cosmetic spacing below the list.
-			topOfNonIdx = TopOfForm + (totalOfSpecIndexes* thisBoxHeight) + nonIndexWidth; 
+			topOfNonIdx = TopOfForm + (totalOfSpecIndexes* thisBoxHeight) + nonIndexOffset; 
 			PutInBlankPanel(thisBoxHeight,topOfNonIdx);	//For cosmetic spacing
 			
 			//Have a little extra
-			topOfNonIdx = TopOfForm + ((totalOfSpecIndexes+1)* thisBoxHeight) + nonIndexWidth; 
+			topOfNonIdx = TopOfForm + ((totalOfSpecIndexes+1)* thisBoxHeight) + nonIndexOffset; 
 			PutInBlankPanel(thisBoxHeight,topOfNonIdx);	//For cosmetic spacing
 			
 		}		
@@ -1025,8 +1018,6 @@ namespace BRATERIA
 			//
 			// SelectionPanel
 			//
-			System.Configuration.AppSettingsReader resources = new System.Configuration.AppSettingsReader();
-			System.Resources.ResourceManager resources2 = new System.Resources.ResourceManager(typeof(SelectionPanel));
 			this.txtScripChap = new TextBox();
 			this.labRangeScrip = new Label();
 			this.btnCheckNone = new Button();
@@ -1168,8 +1159,7 @@ namespace BRATERIA
 				{
 					// Convert.ToInt32 is given the whole line, including the tab that
 					// SaveCheckedData writes after each index.
-					int s = Convert.ToInt32(str);
-					specialIndices[total++] = s;
+					specialIndices[total++] = Convert.ToInt32(str);
 					str = readIt.ReadLine();
 				}//end while
 				readIt.Close();
@@ -1246,7 +1236,7 @@ namespace BRATERIA
 		
 			SW = new frmSepWindow(this);
 			SW.Visible = true;
-			AlowSelectionCount++;
+			AllowSelectionCount++;
 			string[] Items = new string[numItems];
 			int i=0;
 			foreach (ChoiceListStuff tmp in DisplayList) 
@@ -1328,7 +1318,7 @@ namespace BRATERIA
 				case TextCollection.JOE://Journal of Education
 					this.mnuItmFreqUsed.Enabled = false;
 					break;
-				case TextCollection.TAJ://Thea Alpha Journal
+				case TextCollection.TAJ://Theta Alpha Journal
 					this.mnuItmFreqUsed.Enabled = false;
 					break;
 				case TextCollection.NcTrans://NC Translations
@@ -1379,7 +1369,7 @@ namespace BRATERIA
 					btnSearles.Enabled = false;
 					break;
 	
-				case TextCollection.TAJ://Thea Alpha Journal
+				case TextCollection.TAJ://Theta Alpha Journal
 					btnNCL.Enabled = false;
 					btnSearles.Enabled = false;
 					break;
@@ -1441,9 +1431,7 @@ namespace BRATERIA
 			if (txt == "") return;
 
 
-			char z = txt[txt.Length-1]; //chop of the carriage return
-			int v = (int) z;
-			if (v == 10) //carriage return
+			if (txt[txt.Length-1] == '\n') //Enter
 			{MessageBox.Show("Text = "+txt +"\rscripIndex= "+scripIndex +"   title = "+books[scripIndex]);
 				txtScripChap.Text = "";
 				
