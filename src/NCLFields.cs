@@ -485,15 +485,11 @@ namespace BRATERIA
 		}
 		private void quickSearch()
 		{
-			bool pbKeepWorkset = false;
-			bool pbIsBrowse = false;
-			bool pbIsSubdoc = false;
 			string searchstring="";
 			searchstring =  Application.StartupPath+"\\Data\\Indexes\\NCL\\";
 			Globals.IndexName = "&Index="+Application.StartupPath.Replace("\\","%5c")+"%5cData%5cIndexes%5cNCL";
 
 			Globals.index = searchstring;
-			int maxTextResults = 0;
 			char[] charArray = cmbType.Text.ToCharArray();
 			bool containsLetterOrDigit = false;
 			for(int i = 0; i < charArray.Length; i++)

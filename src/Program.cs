@@ -1764,7 +1764,6 @@ namespace BRATERIA
 			bool isNumber = true;
 			string query = "";
 			Globals.prevEngABTitle = null; /*for cotigenous passages*/
-			String copyOfBookTitle = Globals.Title;
 
 			string myNum = txtNum.Text;
 			foreach (char myNumChar in myNum)
