@@ -838,7 +838,6 @@ namespace BRATERIA
 					foreach (int i in SW.checkedListBox1.CheckedIndices)
 					{specialIndices.Insert(tBnob++,((ChoiceListStuff)DisplayList[i]).alphaIndex);}
 					putFULtoDisk(specialIndices);
-					clearPanel1Please();
 				}
 
 			
